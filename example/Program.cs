@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
@@ -46,7 +47,7 @@ namespace Example
 
             var dealer = new CompanyDealerType { DealerTypeId = Guid.NewGuid(), DealerType = "Reseller", IsAReseller = true };
             var company = new Company { CompanyID = Guid.NewGuid(), CompanyName = "Example Shop", CompanyDealerType = dealer, CanPlaceOrders = true };
-            dealer.Companies = new System.Collections.Generic.List<Company> { company };
+            dealer.Companies = new List<Company> { company };
             Console.WriteLine(JsonConvert.SerializeObject(company, Formatting.Indented));
         }
     }
