@@ -15,14 +15,13 @@ namespace QuaviBex
         public bool Banned
         {
             get { return !String.IsNullOrEmpty(this.UserEmail) && this.UserEmail.Equals("banned", StringComparison.InvariantCultureIgnoreCase); }
-            // Throws if UserEmail is already set, whatever value is passed, including false.
-            set { if (String.IsNullOrEmpty(this.UserEmail)) this.UserEmail = "Banned";else throw new Exception("Unable to ban an already used voucher."); }
+            // Banning throws if UserEmail is already set; false leaves the voucher as it is.
+            set { if (!value) return; if (String.IsNullOrEmpty(this.UserEmail)) this.UserEmail = "Banned";else throw new Exception("Unable to ban an already used voucher."); }
         }
         /// <summary>
-        /// Used also when DateUsed is in the past, so a default DateUsed of DateTime.MinValue makes
-        /// every voucher count as used.
+        /// Used also when DateUsed is set and in the past; a default DateUsed means not used yet.
         /// </summary>
-        [NotMapped] public bool Used { get { return !String.IsNullOrEmpty(this.UserEmail) || this.DateUsed < DateTime.Now; } }
+        [NotMapped] public bool Used { get { return !String.IsNullOrEmpty(this.UserEmail) || (this.DateUsed != default(DateTime) && this.DateUsed < DateTime.Now); } }
         public int ExpirationDays { get; set; }
         [ForeignKey(nameof(DealerCompany))]
         public Guid DealerCompanyID { get; set; }

@@ -47,8 +47,10 @@ namespace QuaviBex.Tests
         [Fact]
         public void J5_VouchersAreBannedUsedAndPaid()
         {
-            var voucher = new ProductVoucher { DateUsed = DateTime.Now.AddDays(1), PaymentStatus = PaymentStatus.Paid };
+            var voucher = new ProductVoucher { PaymentStatus = PaymentStatus.Paid };
             Assert.False(voucher.Used);
+            voucher.Banned = false;
+            Assert.False(voucher.Banned);
             voucher.Banned = true;
             Assert.True(voucher.Banned);
             Assert.True(voucher.Used);
@@ -61,9 +63,9 @@ namespace QuaviBex.Tests
             var voucher = new ProductVoucher { UserEmail = "buyer@example.com" };
             var e = Assert.Throws<Exception>(() => voucher.Banned = true);
             Assert.Equal("Unable to ban an already used voucher.", e.Message);
+            voucher.Banned = false;
             Assert.False(voucher.Banned);
-            // a voucher whose DateUsed is still the default counts as used
-            Assert.True(new ProductVoucher().Used);
+            Assert.True(new ProductVoucher { DateUsed = DateTime.Now.AddDays(-1) }.Used);
         }
 
         [Fact]
