@@ -38,18 +38,17 @@ namespace QuaviBex {
         {
             if (this.BitfieldsConfig == null || BitfieldsConfig.Length != BitFieldNames.Length)
             {
-                if (this.BitfieldsConfig == null) { BitfieldsConfig = ""; };
-                string newconfig = this.BitfieldsConfig;
+                if (this.BitfieldsConfig == null) { BitfieldsConfig = ""; }
                 var zeroconfig = string.Join("", Enumerable.Range(0, BitFieldNames.Length).Select(v => "0").ToArray());
                 // Overwrites one position of the zero string at a time, so only the first
                 // BitFieldNames.Length characters of the old config survive.
-                for (int i = 0; i < newconfig.Length; i++)
+                for (int i = 0; i < this.BitfieldsConfig.Length; i++)
                 {
                     if (zeroconfig.Length > i)
                     {
                         zeroconfig =
                               (i > 0 ? zeroconfig.Substring(0, i) : "")
-                            + newconfig[i]
+                            + this.BitfieldsConfig[i]
                             + zeroconfig.Substring(i + 1);
                     }
                 }
@@ -152,8 +151,7 @@ namespace QuaviBex {
         /// Products must be loaded and not null, otherwise this throws.
         /// </summary>
         public bool MatchProduct(Guid product_id) {
-            var cnt = Products.Where(p => p.ProductId.Equals(product_id)).FirstOrDefault();
-            return cnt != null;
+            return Products.Where(p => p.ProductId.Equals(product_id)).FirstOrDefault() != null;
         }
 
 
