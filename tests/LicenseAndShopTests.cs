@@ -11,7 +11,7 @@ namespace QuaviBex.Tests
     public class LicenseAndShopTests
     {
         [Fact]
-        public void J4_LicenseStatusFollowsItsDates()
+        public void LicenseStatusFollowsItsDates()
         {
             var license = new stProductLicense(new stRenderLicenseTemplate(null));
             Assert.Equal(State.Exists | State.Expired, license.LicenseStatus);
@@ -45,7 +45,7 @@ namespace QuaviBex.Tests
         }
 
         [Fact]
-        public void J5_VouchersAreBannedUsedAndPaid()
+        public void VouchersAreBannedUsedAndPaid()
         {
             var voucher = new ProductVoucher { PaymentStatus = PaymentStatus.Paid };
             Assert.False(voucher.Used);
@@ -69,7 +69,7 @@ namespace QuaviBex.Tests
         }
 
         [Fact]
-        public void J6_ShopRecordsDeriveTheirValues()
+        public void ShopRecordsDeriveTheirValues()
         {
             var product = new ShopProduct { ValidityStart = new DateTime(2026, 1, 1), ValidityEnd = new DateTime(2026, 1, 31) };
             Assert.Equal(TimeSpan.FromDays(30), product.ValidityRange);
@@ -86,7 +86,7 @@ namespace QuaviBex.Tests
         }
 
         [Fact]
-        public void J8_JsonLeavesOutTheBackLinks()
+        public void JsonLeavesOutTheBackLinks()
         {
             var dealer = new CompanyDealerType { DealerType = "Reseller", Companies = new List<Company>() };
             var company = new Company { CompanyName = "Shop", CompanyDealerType = dealer };

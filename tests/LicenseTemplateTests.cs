@@ -31,7 +31,7 @@ namespace QuaviBex.Tests
         };
 
         [Fact]
-        public void J1_FlagsAreSetAndLookedUpByName()
+        public void FlagsAreSetAndLookedUpByName()
         {
             var t = Abc(null);
             t.SetFlag("b", true);
@@ -75,7 +75,7 @@ namespace QuaviBex.Tests
         }
 
         [Fact]
-        public void J2_ProductTemplatesStartWithEveryFlagButIsDemo()
+        public void ProductTemplatesStartWithEveryFlagButIsDemo()
         {
             foreach (var build in Builders)
             {
@@ -116,7 +116,7 @@ namespace QuaviBex.Tests
         }
 
         [Fact]
-        public void J3_MatchProductAndGetCopy()
+        public void MatchProductAndGetCopy()
         {
             var p = new stSoftwareProduct("ArcPlus", "ArcPlus");
             var t = new stArcPlusLicenseTemplate(p);
@@ -143,7 +143,7 @@ namespace QuaviBex.Tests
         }
 
         [Fact]
-        public void J7_TemplatesRoundTripThroughXmlAsTheirOwnClass()
+        public void TemplatesRoundTripThroughXmlAsTheirOwnClass()
         {
             var xml = new XmlSerializer(typeof(ProductLicenseTemplate));
             foreach (var build in Builders)
